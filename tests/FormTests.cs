@@ -1,3 +1,6 @@
+// The forms share one X display and message loop, so the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace CyveDex.Tests
 {
 	using System.Drawing;

@@ -59,12 +59,16 @@ namespace CyveDex.Controls
 				if (borderStyle == BorderStyles.Shaded || borderStyle == BorderStyles.ShadedWithInset)
 				{
 					using (Brush brush = new LinearGradientBrush(bounds, ControlPaint.LightLight(BackColor), ControlPaint.Dark(BackColor), 90f))
+					{
 						graphics.FillPath(brush, path);
+					}
 				}
 				else
 				{
 					using (Brush brush = new SolidBrush(BackColor))
+					{
 						graphics.FillPath(brush, path);
+					}
 				}
 
 				switch (borderStyle)
@@ -90,7 +94,9 @@ namespace CyveDex.Controls
 			{
 				bounds.Inflate(-4, -4);
 				using (GraphicsPath inset = GetPath(outline, bounds))
+				{
 					graphics.DrawPath(SystemPens.ControlDark, inset);
+				}
 			}
 			base.OnPaint(e);
 		}
