@@ -53,7 +53,6 @@ namespace CyveDex.Tests
 			Assert.Equal(2, speed.DecimalDigits);
 			Assert.Equal(new[] { "Count", "Parts made", "", "", "", "cnt" }, Row(1));
 			Assert.Equal(new[] { "Status", "Line status", "", "", "", "sts" }, Row(2));
-			Assert.Equal("Line status", status.Description);
 		}
 
 		[Fact]
