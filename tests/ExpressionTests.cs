@@ -46,6 +46,12 @@ namespace CyveDex.Tests
 			AddFunctionToExpr("Avg(x,y)", textBox);
 			Assert.Equal("a+Avg(Speed,y)", textBox.Text);
 			Assert.Equal("y", textBox.SelectedText);
+
+			textBox.Text = "a+Speed";
+			textBox.Select(2, 5);
+			AddFunctionToExpr("Pow(base,exp)", textBox);
+			Assert.Equal("a+Pow(Speed,exp)", textBox.Text);
+			Assert.Equal("exp", textBox.SelectedText);
 		}
 
 		[Fact]

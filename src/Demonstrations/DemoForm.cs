@@ -245,6 +245,8 @@ namespace CyveDex.Demonstrations
 				// check if there are any channels
 				if (arguments.IndexOf(",",initSel) > 0)
 				{
+					// the first argument (numChars long) was replaced by exprSel
+					curSel += exprSel.Length - numChars;
 					// select to the next comma
 					initSel = arguments.IndexOf(",",initSel) + 1;
 					// there is at least one comma
@@ -270,7 +272,7 @@ namespace CyveDex.Demonstrations
 						numChars = arguments.IndexOf(")",initSel) - initSel;
 					}
 					// now select to next arg
-					textBox.SelectionStart = initSel + curSel + (exprSel.Length - 1);
+					textBox.SelectionStart = initSel + curSel;
 					textBox.SelectionLength = numChars;
 					textBox.Select();
 				}

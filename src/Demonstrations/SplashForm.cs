@@ -34,6 +34,7 @@ namespace CyveDex.Demonstrations
 		{
 			if( disposing )
 			{
+				ImageAnimator.StopAnimate(pictureBox.Image, frameHandler);
 				if (components != null) 
 				{
 					components.Dispose();
