@@ -44,14 +44,12 @@ namespace CyveDex.Demonstration
 		public void LoadHTMLDoc(string fileName)
 		{
 			object flags = 0;
-			object weburl = "";
-			String url = "";
+			object empty = "";
 
 			/* Load the information page in the AxWebBrowser */
-			url = fileName;
 			// Flags 0 and the same empty object are passed for target frame, post data and
 			// headers.
-			browseInfo.Navigate(url, ref flags, ref weburl, ref weburl, ref weburl);
+			browseInfo.Navigate(fileName, ref flags, ref empty, ref empty, ref empty);
 		}
 
 		/// <summary>
