@@ -10,14 +10,11 @@ namespace CyveDex.Demonstrations
 	using CyveDex.Channels;
 
 	/// <summary>
-	/// Summary description for Demo.
+	/// Base form for the demos. The constructor gives the configuration an empty child
+	/// collection, so channel lookups by name work before any channel is added.
 	/// </summary>
 	public class DemoForm : System.Windows.Forms.Form
 	{
-		/// <summary>
-		/// Base form for the demos. The constructor gives the configuration an empty child
-		/// collection, so channel lookups by name work before any channel is added.
-		/// </summary>
 		protected System.Windows.Forms.Button cmdClose;
 
 		// constants
@@ -242,7 +239,7 @@ namespace CyveDex.Demonstrations
 				// replace selected item in expr
 				textBox.SelectedText = exprSel;
 
-				// check if there are any channels
+				// check if there are more arguments
 				if (arguments.IndexOf(",",initSel) > 0)
 				{
 					// the first argument (numChars long) was replaced by exprSel
